@@ -244,6 +244,7 @@ namespace SelroTro.TaxFree
             this.clvNierozliczone.ToolTipNaCalejKolumnie = false;
             this.clvNierozliczone.VScrollBarValue = 0;
             this.clvNierozliczone.DoubleClick += new System.EventHandler(this.clvWykazTaxFree_DoubleClick);
+            this.clvNierozliczone.SelectedItemsChanged += new System.EventHandler(this.clvWykazTaxFree_SelectedItemsChanged);
             // 
             // ftBox
             // 

@@ -1,0 +1,10 @@
+namespace SelroTro.Komponenty.TreeList
+{
+    public enum GridLines
+    {
+        None,
+        Horizontal,
+        Vertical,
+        Both
+    }
+}

@@ -1,0 +1,10 @@
+namespace SelroTro.ObiektyDanych
+{
+    /// <summary>
+    /// Adnotacja drukowana na dokumentach danego rodzaju.
+    /// </summary>
+    public class CLAdnotacja
+    {
+        public string Tekst { get; set; }
+    }
+}

@@ -42,7 +42,7 @@ namespace SelroTro.TaxFree.Tests
         protected static int TaxFree(int dokid, int kontrahent, string wystawiony = "now() - interval '2 hours'", int filia = 1, bool rozliczony = false, bool wydrukowany = false)
         {
             return (int)CLBaza.Wartosc("INSERT INTO taxfree (filia_id, nr, rok, dokid, tf_kontr_id, data_wystawienia, data_wydruku, rozliczony) " +
-                "SELECT @p0, COALESCE(MAX(nr), 0) + 1, 2026, @p1, @p2, " + wystawiony + ", CASE WHEN @p3 THEN now() - interval '1 day' END, @p4 FROM taxfree RETURNING tf_id",
+                "SELECT @p0, COALESCE(MAX(nr), 0) + 1, EXTRACT(YEAR FROM " + wystawiony + "), @p1, @p2, " + wystawiony + ", CASE WHEN @p3 THEN now() - interval '1 day' END, @p4 FROM taxfree RETURNING tf_id",
                 filia, dokid, kontrahent, wydrukowany, rozliczony);
         }
 
@@ -73,9 +73,11 @@ namespace SelroTro.TaxFree.Tests
             Control[] znalezione = okno.Controls.Find(nazwa, true);
             if (znalezione.Length > 0)
             {
+                Assert.True(znalezione[0].Enabled);
                 ((Button)znalezione[0]).PerformClick();
                 return;
             }
+            Assert.True(Narzedzie(okno, nazwa).Enabled);
             Narzedzie(okno, nazwa).PerformClick();
         }
 
@@ -106,18 +108,25 @@ namespace SelroTro.TaxFree.Tests
 
         /// <summary>
         /// Uruchamia dzialanie; każdy dialog, który się przy tym otworzy, dostaje kolejną obsługę.
-        /// Nie zostaje żadna nieużyta obsługa.
+        /// Nie zostaje żadna nieużyta obsługa, a dialog ponad nie jest zamykany i psuje test.
         /// </summary>
         public static void Obsluz(Action dzialanie, params Action<Form>[] obsluga)
         {
             Queue<Action<Form>> kolejka = new Queue<Action<Form>>(obsluga);
             HashSet<Form> obsluzone = new HashSet<Form>();
+            List<string> nieoczekiwane = new List<string>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                if (okno == null || kolejka.Count == 0 || !obsluzone.Add(okno))
+                if (okno == null || !obsluzone.Add(okno))
                 {
+                    return;
+                }
+                if (kolejka.Count == 0)
+                {
+                    nieoczekiwane.Add(okno.Text);
+                    okno.DialogResult = DialogResult.Cancel;
                     return;
                 }
                 kolejka.Dequeue()(okno);
@@ -132,18 +141,18 @@ namespace SelroTro.TaxFree.Tests
                 timer.Dispose();
             }
             Assert.Empty(kolejka);
+            Assert.Empty(nieoczekiwane);
         }
 
         /// <summary>
-        /// Obsługa komunikatu: zapisuje jego tekst i odpowiada przyciskiem.
+        /// Obsługa komunikatu: zapisuje jego tekst i zamyka go z odpowiedzią.
         /// </summary>
         public static Action<Form> Komunikat(List<string> teksty, DialogResult odpowiedz = DialogResult.OK)
         {
             return okno =>
             {
                 teksty.Add((string)okno.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno));
-                ((Button[])okno.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno))
-                    .First(b => b != null && b.DialogResult == odpowiedz).PerformClick();
+                okno.DialogResult = odpowiedz;
             };
         }
 

@@ -32,7 +32,7 @@ namespace SelroTro.TaxFree.Tests
             ListView nierozliczone = Okna.Lista(okno, "clvNierozliczone");
             Assert.Equal(1, nierozliczone.Items.Count);
             string[] wiersz = Okna.Wiersz(nierozliczone, 0);
-            Assert.Equal(new[] { "1/2026", "PAR/1", Dzis, "Kowalski", "Jan", "10115", "Berlin", "Hauptstr. 1", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") }, wiersz);
+            Assert.Equal(new[] { "1/" + DateTime.Now.AddHours(-2).Year, "PAR/1", Dzis, "Kowalski", "Jan", "10115", "Berlin", "Hauptstr. 1", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") }, wiersz);
             ListView rozliczone = Okna.Lista(okno, "clvRozliczone");
             Assert.Equal(new[] { "PAR/2", "" }, new[] { Okna.Wiersz(rozliczone, 0)[1], Okna.Wiersz(rozliczone, 0)[8] });
             Assert.Equal(1, rozliczone.Items.Count);

@@ -128,7 +128,7 @@ INSERT INTO komunikaty (id, tekst) VALUES
     (1300, 'Imię'),
     (1301, 'Kod pocztowy'),
     (1302, 'Miasto'),
-    (1303, 'Ulica'),
+    (1303, 'Ulica i nr domu'),
     (1304, 'Wybrany dokument nie jest paragonem albo jest zamknięty. Dokument TAX FREE nie zostanie utworzony.'),
     (1317, 'Numer paszportu'),
     (1318, 'Państwo'),

@@ -116,7 +116,7 @@ namespace SelroTro.TaxFree.Tests
 
             Assert.Equal(new[] { 1336, 1336, 1334 }.Select(Teksty.ZwrocTekst), komunikaty);
             Assert.Equal(0L, Ile("taxfree"));
-            Assert.Equal(0, nierozliczone.Items.Count);
+            Assert.Empty(nierozliczone.Items);
         }
 
         [Fact]

@@ -151,7 +151,7 @@ namespace SelroTro.TaxFree.Tests
             okno.Show();
             Okna.Obsluz(() => Okna.Kliknij(okno, "btnHistoria"), f =>
             {
-                Assert.Equal(0, Okna.Lista(f, "clvHistoria").Items.Count);
+                Assert.Empty(Okna.Lista(f, "clvHistoria").Items);
                 f.Close();
             });
         }

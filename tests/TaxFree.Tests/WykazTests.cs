@@ -30,12 +30,12 @@ namespace SelroTro.TaxFree.Tests
 
             Assert.Equal("Wykaz dokumentów zwrotu VAT dla podróżnych", okno.Text);
             ListView nierozliczone = Okna.Lista(okno, "clvNierozliczone");
-            Assert.Equal(1, nierozliczone.Items.Count);
+            Assert.Single(nierozliczone.Items);
             string[] wiersz = Okna.Wiersz(nierozliczone, 0);
             Assert.Equal(new[] { "1/" + DateTime.Now.AddHours(-2).Year, "PAR/1", Dzis, "Kowalski", "Jan", "10115", "Berlin", "Hauptstr. 1", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") }, wiersz);
             ListView rozliczone = Okna.Lista(okno, "clvRozliczone");
             Assert.Equal(new[] { "PAR/2", "" }, new[] { Okna.Wiersz(rozliczone, 0)[1], Okna.Wiersz(rozliczone, 0)[8] });
-            Assert.Equal(1, rozliczone.Items.Count);
+            Assert.Single(rozliczone.Items);
         }
 
         [Fact]
@@ -44,7 +44,7 @@ namespace SelroTro.TaxFree.Tests
             TaxFree(Paragon("PAR/1"), Kontrahent("Kowalski"), "now() - interval '3 days'");
             FmWykaz okno = Otworz();
             ListView nierozliczone = Okna.Lista(okno, "clvNierozliczone");
-            Assert.Equal(0, nierozliczone.Items.Count);
+            Assert.Empty(nierozliczone.Items);
 
             Okna.Kontrolka<DateTimePicker>(okno, "edDataOd").Value = DateTime.Now.AddDays(-4);
             Okna.Kliknij(okno, "btWyszukaj");
@@ -53,7 +53,7 @@ namespace SelroTro.TaxFree.Tests
             Okna.Kontrolka<DateTimePicker>(okno, "edDataOd").Value = DateTime.Now.AddDays(-10);
             Okna.Kontrolka<DateTimePicker>(okno, "edDataDo").Value = DateTime.Now.AddDays(-5);
             Okna.Kliknij(okno, "btWyszukaj");
-            Assert.Equal(0, nierozliczone.Items.Count);
+            Assert.Empty(nierozliczone.Items);
         }
 
         [Fact]

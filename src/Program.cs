@@ -23,7 +23,6 @@ namespace SelroTro.TaxFree
             CLOgolne.TaxfreeBezLimitu = bool.Parse(ConfigurationManager.AppSettings["TaxfreeBezLimitu"]);
             CLOgolne.NazwaKomputera = Environment.MachineName;
             CLUzytkownik.Uzytkownik = new CLUzytkownik(int.Parse(ConfigurationManager.AppSettings["Uzytkownik"]));
-            CLOgolne.UzytkownikSprzedazyId = CLUzytkownik.Uzytkownik.Uzyt_id;
         }
     }
 }

@@ -9,6 +9,8 @@ namespace SelroTro.ModulBazowy
     /// </summary>
     public class FmModulBazowy : Form
     {
+        private static readonly Dictionary<string, Image> ikony = new Dictionary<string, Image> { { "Raport", new Bitmap(32, 32) } };
+
         public FmModulBazowy()
         {
             // Klawisze trafiają najpierw do okna, np. Esc zamykający moduł.
@@ -34,7 +36,7 @@ namespace SelroTro.ModulBazowy
         /// </summary>
         public Dictionary<string, Image> ListaIkon
         {
-            get { return new Dictionary<string, Image> { { "Raport", new Bitmap(32, 32) } }; }
+            get { return ikony; }
         }
     }
 }

@@ -11,6 +11,12 @@ namespace SelroTro.Ogolne
 
         public static string NazwaKomputera { get; set; }
 
-        public static int UzytkownikSprzedazyId { get; set; }
+        /// <summary>
+        /// Id zalogowanego użytkownika (CLUzytkownik.Uzytkownik).
+        /// </summary>
+        public static int UzytkownikSprzedazyId
+        {
+            get { return CLUzytkownik.Uzytkownik.Uzyt_id; }
+        }
     }
 }

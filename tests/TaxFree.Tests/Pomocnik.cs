@@ -77,8 +77,9 @@ namespace SelroTro.TaxFree.Tests
                 ((Button)znalezione[0]).PerformClick();
                 return;
             }
-            Assert.True(Narzedzie(okno, nazwa).Enabled);
-            Narzedzie(okno, nazwa).PerformClick();
+            ToolStripItem narzedzie = Narzedzie(okno, nazwa);
+            Assert.True(narzedzie.Enabled);
+            narzedzie.PerformClick();
         }
 
         public static ToolStripItem Narzedzie(Control okno, string nazwa)

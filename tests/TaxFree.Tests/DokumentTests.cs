@@ -133,12 +133,18 @@ namespace SelroTro.TaxFree.Tests
             Okna.Kontrolka<TabControl>(okno, "tabbedcontent").SelectedIndex = 1;
             PrawyKlik(rozliczone, "cofnijRozliczenieToolStripMenuItem");
             Assert.Equal(new[] { 1, 0 }, new[] { nierozliczone.Items.Count, rozliczone.Items.Count });
+            Assert.False(Okna.Kontrolka<TabControl>(okno, "tabbedcontent").ContextMenuStrip.Visible);
         }
 
+        /// <summary>
+        /// Prawy klik nad wierszem: puszczenie przycisku, a po nim prośba o menu kontekstowe (WM_CONTEXTMENU).
+        /// </summary>
         private static void PrawyKlik(ListView lista, string pozycjaMenu)
         {
             Rectangle wiersz = lista.Items[0].Bounds;
             Okna.Wywolaj(lista, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, wiersz.X + 5, wiersz.Y + 5, 0));
+            Point punkt = lista.PointToScreen(new Point(wiersz.X + 5, wiersz.Y + 5));
+            Okna.Wywolaj(lista, "WndProc", Message.Create(lista.Handle, 0x007B, lista.Handle, (IntPtr)(punkt.X | punkt.Y << 16)));
             ToolStripItem pozycja = ((ContainerListView)lista).ItemContextMenu.Items[pozycjaMenu];
             Assert.True(pozycja.Visible);
             pozycja.PerformClick();

@@ -141,10 +141,10 @@ namespace SelroTro.TaxFree.Tests
         /// </summary>
         private static void PrawyKlik(ListView lista, string pozycjaMenu)
         {
-            Rectangle wiersz = lista.Items[0].Bounds;
-            Okna.Wywolaj(lista, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, wiersz.X + 5, wiersz.Y + 5, 0));
-            Point punkt = lista.PointToScreen(new Point(wiersz.X + 5, wiersz.Y + 5));
-            Okna.Wywolaj(lista, "WndProc", Message.Create(lista.Handle, 0x007B, lista.Handle, (IntPtr)(punkt.X | punkt.Y << 16)));
+            Point punkt = lista.Items[0].Bounds.Location + new Size(5, 5);
+            Okna.Wywolaj(lista, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, punkt.X, punkt.Y, 0));
+            Point naEkranie = lista.PointToScreen(punkt);
+            Okna.Wywolaj(lista, "WndProc", Message.Create(lista.Handle, 0x007B, lista.Handle, (IntPtr)(naEkranie.X | naEkranie.Y << 16)));
             ToolStripItem pozycja = ((ContainerListView)lista).ItemContextMenu.Items[pozycjaMenu];
             Assert.True(pozycja.Visible);
             pozycja.PerformClick();

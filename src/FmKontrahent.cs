@@ -55,6 +55,7 @@ namespace SelroTro.TaxFree
             };
             item.ShowDialog();
             int num = item.Tf_kontr_id;
+            item.Dispose();
             // The list is reloaded whatever the dialog returned. Selection follows the id the
             // details form reports, so a newly added customer is highlighted.
             this.ZaladujKontrahentow(num);
@@ -128,6 +129,7 @@ namespace SelroTro.TaxFree
                 // The list is reloaded even after a cancelled edit, keeping the edited customer
                 // selected by its id.
                 this.ZaladujKontrahentow(item.Tf_kontr_id);
+                item.Dispose();
             }
         }
 

@@ -16,6 +16,7 @@ namespace SelroTro.TaxFree
         CLKomunikaty teksty = new CLKomunikaty();
         private int tf_kontr_id = int.MinValue;
         private ZWDokument zwrotnica = new ZWDokument();
+        private ErrorProvider ErrP = new ErrorProvider();
 
         /// <summary>
         /// Labels are set before loading; pass int.MinValue to open an empty form for a new
@@ -98,7 +99,8 @@ namespace SelroTro.TaxFree
                 return;
             }
                 
-            Zapisz();
+            if (!Zapisz())
+                return;
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
         /// <summary>
@@ -111,47 +113,41 @@ namespace SelroTro.TaxFree
 
 
             string sTxt = teksty.ZwrocTekst(1321);
+            // One ErrorProvider serves the dialog. It is cleared first, so a field filled since the
+            // last attempt loses its marker.
+            ErrP.Clear();
             if(string.IsNullOrEmpty(edImie.Text))
             {
-                // Each empty field gets its own ErrorProvider, so markers from an earlier attempt
-                // are not cleared when the field is filled later.
-                ErrorProvider ErrP = new ErrorProvider();
                 ErrP.SetError(edImie, sTxt);
                 rezultat = false;
             }
             if (string.IsNullOrEmpty(edNazwisko.Text))
             {
-                ErrorProvider ErrP = new ErrorProvider();
                 ErrP.SetError(edNazwisko, sTxt);
                 rezultat = false;
             }
             if (string.IsNullOrEmpty(edNrPaszportu.Text))
             {
-                ErrorProvider ErrP = new ErrorProvider();
                 ErrP.SetError(edNrPaszportu, sTxt);
                 rezultat = false;
             }
             if (string.IsNullOrEmpty(edMiasto.Text))
             {
-                ErrorProvider ErrP = new ErrorProvider();
                 ErrP.SetError(edMiasto, sTxt);
                 rezultat = false;
             }
             if (string.IsNullOrEmpty(edUlica.Text))
             {
-                ErrorProvider ErrP = new ErrorProvider();
                 ErrP.SetError(edUlica, sTxt);
                 rezultat = false;
             }
             if (string.IsNullOrEmpty(edPanstwo.Text))
             {
-                ErrorProvider ErrP = new ErrorProvider();
                 ErrP.SetError(edPanstwo, sTxt);
                 rezultat = false;
             }
             if (string.IsNullOrEmpty(edKod.Text))
             {
-                ErrorProvider ErrP = new ErrorProvider();
                 ErrP.SetError(edKod, sTxt);
                 rezultat = false;
             }
@@ -159,7 +155,7 @@ namespace SelroTro.TaxFree
             return rezultat;
         }
 
-        private void Zapisz()
+        private bool Zapisz()
         {
             string imie = this.edImie.Text;
             string nazwisko = this.edNazwisko.Text;
@@ -174,19 +170,21 @@ namespace SelroTro.TaxFree
 
             bool czyOK = kontrahent.ZapiszKontrahenta();
 
-            // After the first save of a new customer the id comes from the saved object, so a
-            // later save or history lookup on this dialog uses the stored record.
-            if (this.tf_kontr_id == int.MinValue)
+            // After the first successful save of a new customer the id comes from the saved object,
+            // so a later save or history lookup on this dialog uses the stored record.
+            if (czyOK && this.tf_kontr_id == int.MinValue)
             {
                 this.tf_kontr_id = kontrahent.Tf_kontr_id;
             }
-            // A failed save still closes the dialog with OK after the error message, so callers
-            // cannot tell success from the result alone.
+            // A failed save shows the error and keeps the dialog open, so the caller never gets OK
+            // for it.
             if (!czyOK)
             {
                 teksty.Blad(1322);
+                return false;
             }
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
+            return true;
         }
 
         /// <summary>

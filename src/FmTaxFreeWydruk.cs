@@ -177,12 +177,20 @@ namespace SelroTro.TaxFree
 		{
 			int idFilii = CLOgolne.AktualnieWybranaFilia;
 
-			// The company branch only fills the text boxes. _wybranySprzedawca is set only in the
-			// branch path.
+			// Either choice sets _wybranySprzedawca, which the next PrzeladujDane prints. The company
+			// record has no phone, e-mail or fax.
 			var slownikFilii = CLListaFilii.ZwrocSlownikIdFilia(false);
 			if (rbFirma.Checked)
 			{
 				ObiektyDanych.DanePodmiotuGosp.IDanePodmiotu<DanePodmiotuGospodarczego> daneOPodmiocieGosp = new DanePodmiotuGospodarczego().ZwrocDaneOPodmiocieGosp();
+				_wybranySprzedawca = new CLFilia
+					{
+						Nazwa = daneOPodmiocieGosp.DanePodstawowe.Nazwa,
+						Ulica = daneOPodmiocieGosp.Adres.Ulica,
+						Kod = daneOPodmiocieGosp.Adres.Kod,
+						Miasto = daneOPodmiocieGosp.Adres.Miasto,
+						Nip = daneOPodmiocieGosp.DanePodstawowe.Nip,
+					};
 
 				edSprzedawca1.Text = daneOPodmiocieGosp.DanePodstawowe.Nazwa;
 				edSprzedawca2.Text = daneOPodmiocieGosp.Adres.Ulica + ", " + daneOPodmiocieGosp.Adres.Kod + " " + daneOPodmiocieGosp.Adres.Miasto;

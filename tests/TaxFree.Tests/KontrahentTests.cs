@@ -106,6 +106,17 @@ namespace SelroTro.TaxFree.Tests
 
             Assert.Equal(new[] { "Kowalska" }, Okna.Kolumna(lista, 0));
             Assert.True(lista.Items[0].Selected);
+
+            // Usunięty w międzyczasie (z innego stanowiska): zapis się nie udaje, okno zostaje otwarte.
+            List<string> komunikaty = new List<string>();
+            Okna.Obsluz(() => Okna.Kliknij(okno, "btEdytuj"), f =>
+            {
+                CLBaza.Wykonaj("DELETE FROM taxfree_kontrahenci");
+                Okna.Obsluz(() => Okna.Kliknij(f, "btZapisz"), Okna.Komunikat(komunikaty));
+                Assert.Equal(DialogResult.None, f.DialogResult);
+                Okna.Kliknij(f, "btAnuluj");
+            });
+            Assert.Equal(new[] { Teksty.ZwrocTekst(1322) }, komunikaty);
         }
 
         [Fact]

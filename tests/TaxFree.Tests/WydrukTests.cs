@@ -58,6 +58,8 @@ namespace SelroTro.TaxFree.Tests
             {
                 Okna.Kontrolka<RadioButton>(f, "rbFirma").Checked = true;
                 Assert.Equal(new[] { "Firma Handlowa", "ul. Krótka 2, 00-002 Warszawa", "NIP: 5250000000" }, Sprzedawca(f));
+                Okna.Kliknij(f, "btOdswiez");
+                Assert.Contains("Nazwa: Firma Handlowa; Ulica: ul. Krótka 2; KodPocztowy: 00-002; Miejscowosc: Warszawa; Nip: 5250000000;", Okna.Kontrolka<TextBox>(f, "tekstRaportu").Text);
                 Okna.Kontrolka<RadioButton>(f, "rbFilia").Checked = true;
                 Assert.Equal("Sklep", Sprzedawca(f)[0]);
                 f.Close();

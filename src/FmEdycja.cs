@@ -71,23 +71,23 @@ namespace SelroTro.TaxFree
 
         private void btKontrahent_Click(object sender, EventArgs e)
         {
-            FmKontrahent okzn = new FmKontrahent(true);
-            okzn.StartPosition = FormStartPosition.CenterParent;
-            if (okzn.ShowDialog() == DialogResult.OK && okzn.WybranyKontrahent() != null)
+            FmKontrahent oknoKontrahentow = new FmKontrahent(true);
+            oknoKontrahentow.StartPosition = FormStartPosition.CenterParent;
+            if (oknoKontrahentow.ShowDialog() == DialogResult.OK && oknoKontrahentow.WybranyKontrahent() != null)
             {
-                this.taxFree.TaxFreeKontrahent = okzn.WybranyKontrahent();
+                this.taxFree.TaxFreeKontrahent = oknoKontrahentow.WybranyKontrahent();
                 this.PokazKontrahenta();
             }
         }
 
         private void btParagon_Click(object sender, EventArgs e)
         {
-            string anumer;
-            int adokid = FmWykaz.WyborParagonu(out anumer);
-            if (adokid != int.MinValue)
+            string numerParagonu;
+            int dokid = FmWykaz.WyborParagonu(out numerParagonu);
+            if (dokid != int.MinValue)
             {
-                this.taxFree.Dokid = adokid;
-                this.taxFree.Numer_Paragonu = anumer;
+                this.taxFree.Dokid = dokid;
+                this.taxFree.Numer_Paragonu = numerParagonu;
                 this.PokazParagon();
             }
         }

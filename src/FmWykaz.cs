@@ -12,7 +12,7 @@ namespace SelroTro.TaxFree
     public partial class FmWykaz : FmModulBazowy
     {
         ZWDokument zwrotnica = new ZWDokument();
-        private CLAkcja anEdycjaWydrukowanych = new CLAkcja("TFW");
+        private CLAkcja akcjaEdycjaWydrukowanych = new CLAkcja("TFW");
         /// <summary>
         /// Builds no controls and loads no data; it only fills in the module's name, code and icon.
         /// </summary>
@@ -75,9 +75,9 @@ namespace SelroTro.TaxFree
         {
             // The default range runs from this moment yesterday to now, so a fresh screen shows
             // the last 24 hours.
-            DateTime aterazField = DateTime.Now;
-            edDataOd.Value = aterazField.AddDays(-1);
-            edDataDo.Value = aterazField;
+            DateTime teraz = DateTime.Now;
+            edDataOd.Value = teraz.AddDays(-1);
+            edDataDo.Value = teraz;
         }
 
         private void ZaladujDane()
@@ -98,52 +98,52 @@ namespace SelroTro.TaxFree
 
         private void OdswiezDaneRozliczone()
         {
-            DateTime aatOd = edDataOd.Value;
-            DateTime aatDo = edDataDo.Value;
-            int aaFilia_id = CLOgolne.AktualnieWybranaFilia;
+            DateTime dataOd = edDataOd.Value;
+            DateTime dataDo = edDataDo.Value;
+            int filia_id = CLOgolne.AktualnieWybranaFilia;
 
             clvRozliczone.Items.Clear();
             // The last argument selects the settled documents (true) or the unsettled ones
             // (false).
-            foreach (string tf_id in zwrotnica.ZwrocDokumentyTaxFree(aatOd, aatDo, aaFilia_id, true))
+            foreach (string tf_id in zwrotnica.ZwrocDokumentyTaxFree(dataOd, dataDo, filia_id, true))
             {
-                CLTaxFree atf = new CLTaxFree(tf_id, aaFilia_id);
-                ContainerListViewItem aai = clvRozliczone.Items.Add(atf.Numer);
-                aai.SubItems[1].Text = atf.Numer_Paragonu;
-                aai.SubItems[2].Text = atf.Data_wystawienia.ToString("yyyy-MM-dd");
-                aai.SubItems[3].Text = atf.TaxFreeKontrahent.Nazwisko;
-                aai.SubItems[4].Text = atf.TaxFreeKontrahent.Imie;
-                aai.SubItems[5].Text = atf.TaxFreeKontrahent.Kod;
-                aai.SubItems[6].Text = atf.TaxFreeKontrahent.Miasto;
-                aai.SubItems[7].Text = atf.TaxFreeKontrahent.Ulica;
+                CLTaxFree dokument = new CLTaxFree(tf_id, filia_id);
+                ContainerListViewItem item = clvRozliczone.Items.Add(dokument.Numer);
+                item.SubItems[1].Text = dokument.Numer_Paragonu;
+                item.SubItems[2].Text = dokument.Data_wystawienia.ToString("yyyy-MM-dd");
+                item.SubItems[3].Text = dokument.TaxFreeKontrahent.Nazwisko;
+                item.SubItems[4].Text = dokument.TaxFreeKontrahent.Imie;
+                item.SubItems[5].Text = dokument.TaxFreeKontrahent.Kod;
+                item.SubItems[6].Text = dokument.TaxFreeKontrahent.Miasto;
+                item.SubItems[7].Text = dokument.TaxFreeKontrahent.Ulica;
                 // Rows that have never been printed show an empty date.
-                aai.SubItems[8].Text = atf.Data_wydruku.HasValue ? atf.Data_wydruku.Value.Date.ToString("yyyy-MM-dd") : "";
+                item.SubItems[8].Text = dokument.Data_wydruku.HasValue ? dokument.Data_wydruku.Value.Date.ToString("yyyy-MM-dd") : "";
                 // The CLTaxFree object is kept in Tag. The print, edit, delete and settle handlers
                 // cast it back, so every row must carry one.
-                aai.Tag = atf;
+                item.Tag = dokument;
             }
         }
 
         private void OdswiezDaneNierozliczone()
         {
-            DateTime aatOd = edDataOd.Value;
-            DateTime aatDo = edDataDo.Value;
-            int aaFilia_id = CLOgolne.AktualnieWybranaFilia;
+            DateTime dataOd = edDataOd.Value;
+            DateTime dataDo = edDataDo.Value;
+            int filia_id = CLOgolne.AktualnieWybranaFilia;
 
             clvNierozliczone.Items.Clear();
-            foreach (string tf_id in zwrotnica.ZwrocDokumentyTaxFree(aatOd, aatDo, aaFilia_id, false))
+            foreach (string tf_id in zwrotnica.ZwrocDokumentyTaxFree(dataOd, dataDo, filia_id, false))
             {
-                CLTaxFree atf = new CLTaxFree(tf_id, aaFilia_id);
-                ContainerListViewItem aai = clvNierozliczone.Items.Add(atf.Numer);
-                aai.SubItems[1].Text = atf.Numer_Paragonu;
-                aai.SubItems[2].Text = atf.Data_wystawienia.ToString("yyyy-MM-dd");
-                aai.SubItems[3].Text = atf.TaxFreeKontrahent.Nazwisko;
-                aai.SubItems[4].Text = atf.TaxFreeKontrahent.Imie;
-                aai.SubItems[5].Text = atf.TaxFreeKontrahent.Kod;
-                aai.SubItems[6].Text = atf.TaxFreeKontrahent.Miasto;
-                aai.SubItems[7].Text = atf.TaxFreeKontrahent.Ulica;
-                aai.SubItems[8].Text = atf.Data_wydruku.HasValue ? atf.Data_wydruku.Value.Date.ToString("yyyy-MM-dd") : "";
-                aai.Tag = atf;
+                CLTaxFree dokument = new CLTaxFree(tf_id, filia_id);
+                ContainerListViewItem item = clvNierozliczone.Items.Add(dokument.Numer);
+                item.SubItems[1].Text = dokument.Numer_Paragonu;
+                item.SubItems[2].Text = dokument.Data_wystawienia.ToString("yyyy-MM-dd");
+                item.SubItems[3].Text = dokument.TaxFreeKontrahent.Nazwisko;
+                item.SubItems[4].Text = dokument.TaxFreeKontrahent.Imie;
+                item.SubItems[5].Text = dokument.TaxFreeKontrahent.Kod;
+                item.SubItems[6].Text = dokument.TaxFreeKontrahent.Miasto;
+                item.SubItems[7].Text = dokument.TaxFreeKontrahent.Ulica;
+                item.SubItems[8].Text = dokument.Data_wydruku.HasValue ? dokument.Data_wydruku.Value.Date.ToString("yyyy-MM-dd") : "";
+                item.Tag = dokument;
             }
         }
 
@@ -165,28 +165,28 @@ namespace SelroTro.TaxFree
 
         private void btDodaj_Click(object sender, EventArgs e)
         {
-            FmKontrahent okzn = new FmKontrahent(true);
-            okzn.StartPosition = FormStartPosition.CenterParent;
-            if (okzn.ShowDialog() != DialogResult.OK)
+            FmKontrahent oknoKontrahentow = new FmKontrahent(true);
+            oknoKontrahentow.StartPosition = FormStartPosition.CenterParent;
+            if (oknoKontrahentow.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            CLTaxFreeKontrahent akzn = okzn.WybranyKontrahent();
-            if (akzn == null)
+            CLTaxFreeKontrahent kontrahent = oknoKontrahentow.WybranyKontrahent();
+            if (kontrahent == null)
             {
                 return;
             }
 
-            string anumer;
-            int adokid = WyborParagonu(out anumer);
+            string numerParagonu;
+            int dokid = WyborParagonu(out numerParagonu);
             // int.MinValue means no usable receipt was chosen, and nothing is created.
-            if (adokid == int.MinValue)
+            if (dokid == int.MinValue)
             {
                 return;
             }
 
-            FmEdycja okzn2 = new FmEdycja(adokid, anumer, akzn);
-            okzn2.ShowDialog();
+            FmEdycja oknoEdycji = new FmEdycja(dokid, numerParagonu, kontrahent);
+            oknoEdycji.ShowDialog();
             this.btWyszukaj_Click(null, EventArgs.Empty);
         }
 
@@ -197,29 +197,28 @@ namespace SelroTro.TaxFree
         /// </summary>
         public static int WyborParagonu(out string numerParagonu)
         {
-            FmDokumenty okzn3 = new FmDokumenty(null, FmDokumenty.TrybDokumentow.ParagonSprzedazy);
-            okzn3.StartPosition = FormStartPosition.CenterParent;
-            okzn3.UstawZakladkeParagony();
+            FmDokumenty oknoDokumentow = new FmDokumenty(null, FmDokumenty.TrybDokumentow.ParagonSprzedazy);
+            oknoDokumentow.StartPosition = FormStartPosition.CenterParent;
+            oknoDokumentow.UstawZakladkeParagony();
             numerParagonu = null;
-            CLKomunikaty akzn = new CLKomunikaty();
-            bool abzn = (okzn3.ShowDialog() == DialogResult.OK);
-            if (!abzn)
+            CLKomunikaty komunikaty = new CLKomunikaty();
+            if (oknoDokumentow.ShowDialog() != DialogResult.OK)
             {
                 return int.MinValue;
             }
             // Accepts only a document whose kind contains 'G' and whose status is not "Z". Only
             // this rejection shows message 1304; the other exits are silent.
-            if (okzn3.wybrany_rodzaj.IndexOfAny(new char[] { 'G' }) == -1 || okzn3.wybrany_status == "Z")
+            if (oknoDokumentow.wybrany_rodzaj.IndexOfAny(new char[] { 'G' }) == -1 || oknoDokumentow.wybrany_status == "Z")
             {
-                akzn.Informacja(1304);
+                komunikaty.Informacja(1304);
                 return int.MinValue;
             }
-            if (okzn3.wybrane_dokid == 0)
+            if (oknoDokumentow.wybrane_dokid == 0)
             {
                 return int.MinValue;
             }
-            numerParagonu = okzn3.wybrany_numer;
-            return okzn3.wybrane_dokid;
+            numerParagonu = oknoDokumentow.wybrany_numer;
+            return oknoDokumentow.wybrane_dokid;
         }
 
         private void btEdytuj_Click(object sender, EventArgs e)
@@ -233,10 +232,10 @@ namespace SelroTro.TaxFree
             {
                 return;
             }
-            CLTaxFree atf = (CLTaxFree)this.clvNierozliczone.SelectedItems[0].Tag;
+            CLTaxFree dokument = (CLTaxFree)this.clvNierozliczone.SelectedItems[0].Tag;
             // Asks a different question when the document has already been printed, so a reprint
             // is confirmed as one.
-            if (Teksty.Pytanie(!atf.Data_wydruku.HasValue ? 1294 : 1327) != DialogResult.Yes)
+            if (Teksty.Pytanie(!dokument.Data_wydruku.HasValue ? 1294 : 1327) != DialogResult.Yes)
             {
                 return;
             }
@@ -244,11 +243,10 @@ namespace SelroTro.TaxFree
             // When the limit applies, printing goes through Drukuj_TaxFree, and the printed-date
             // column is not updated locally. Otherwise the report window is shown and the print is
             // recorded here.
-            bool abzn = !CLOgolne.TaxfreeBezLimitu;
-            bool abzn2 = false;
-            if (abzn)
+            bool odswiezWiersz = false;
+            if (!CLOgolne.TaxfreeBezLimitu)
             {
-                if (this.zwrotnica.Drukuj_TaxFree(atf.Tf_id, CLOgolne.NazwaKomputera, CLUzytkownik.Uzytkownik.Uzyt_id, CLOgolne.AktualnieWybranaFilia))
+                if (this.zwrotnica.Drukuj_TaxFree(dokument.Tf_id, CLOgolne.NazwaKomputera, CLUzytkownik.Uzytkownik.Uzyt_id, CLOgolne.AktualnieWybranaFilia))
                 {
                     Teksty.Informacja(1295);
                 }
@@ -260,20 +258,20 @@ namespace SelroTro.TaxFree
             }
             else
             {
-                this.WydrukujTaxFreePoNowemu(atf);
-                abzn2 = true;
+                this.WydrukujTaxFreePoNowemu(dokument);
+                odswiezWiersz = true;
 
                 // This runs after the print dialog closes and records the print even if the user
                 // closed it without printing.
-                this.zwrotnica.UstawDaneWydruku(atf.Tf_id, CLUzytkownik.Uzytkownik.Uzyt_id);
+                this.zwrotnica.UstawDaneWydruku(dokument.Tf_id, CLUzytkownik.Uzytkownik.Uzyt_id);
             }
 
-            if (abzn2)
+            if (odswiezWiersz)
             {
                 // The row is updated in place instead of reloading, so the selection stays and the
                 // button states below see the new date.
-                atf.Data_wydruku = new DateTime?(DateTime.Now);
-                this.clvNierozliczone.SelectedItems[0].SubItems[8].Text = atf.Data_wydruku.Value.Date.ToString("yyyy-MM-dd");
+                dokument.Data_wydruku = new DateTime?(DateTime.Now);
+                this.clvNierozliczone.SelectedItems[0].SubItems[8].Text = dokument.Data_wydruku.Value.Date.ToString("yyyy-MM-dd");
             }
 
             this.UstawDostepnoscKlawiszy();
@@ -281,8 +279,8 @@ namespace SelroTro.TaxFree
 
         private void WydrukujTaxFreePoNowemu(CLTaxFree dokument)
         {
-            FmTaxFreeWydruk okzn = new FmTaxFreeWydruk(dokument);
-            okzn.ShowDialog();
+            FmTaxFreeWydruk oknoWydruku = new FmTaxFreeWydruk(dokument);
+            oknoWydruku.ShowDialog();
         }
 
         private void clvWykazTaxFree_DoubleClick(object sender, EventArgs e)
@@ -320,15 +318,15 @@ namespace SelroTro.TaxFree
                 return;
             }
             DateTime? data_wydruku = ((CLTaxFree)clvNierozliczone.SelectedItems[0].Tag).Data_wydruku;
-            bool abzn = !data_wydruku.HasValue;
-            bool abzn2 = this.anEdycjaWydrukowanych.Enabled;
+            bool niewydrukowany = !data_wydruku.HasValue;
+            bool edycjaWydrukowanych = this.akcjaEdycjaWydrukowanych.Enabled;
             // Edit and print stay allowed for an unprinted document, or for a printed one when
             // action "TFW" is enabled. Delete is allowed only while the document has never been
             // printed.
-            bool abzn3 = abzn || abzn2;
-            this.btEdytuj.Enabled = (abzn3);
-            this.btDrukuj.Enabled = (abzn3);
-            this.btUsun.Enabled = abzn;
+            bool edycjaDozwolona = niewydrukowany || edycjaWydrukowanych;
+            this.btEdytuj.Enabled = edycjaDozwolona;
+            this.btDrukuj.Enabled = edycjaDozwolona;
+            this.btUsun.Enabled = niewydrukowany;
         }
 
         private void btKontrahent_Click(object sender, EventArgs e)

@@ -109,15 +109,15 @@ namespace SelroTro.TaxFree
             {
                 CLTaxFree dokument = new CLTaxFree(tf_id, filia_id);
                 ContainerListViewItem item = clvRozliczone.Items.Add(dokument.Numer);
-                item.SubItems[1].Text = dokument.Numer_Paragonu;
-                item.SubItems[2].Text = dokument.Data_wystawienia.ToString("yyyy-MM-dd");
-                item.SubItems[3].Text = dokument.TaxFreeKontrahent.Nazwisko;
-                item.SubItems[4].Text = dokument.TaxFreeKontrahent.Imie;
-                item.SubItems[5].Text = dokument.TaxFreeKontrahent.Kod;
-                item.SubItems[6].Text = dokument.TaxFreeKontrahent.Miasto;
-                item.SubItems[7].Text = dokument.TaxFreeKontrahent.Ulica;
+                item.SubItems[(int)Kolumny.numer_paragonu].Text = dokument.Numer_Paragonu;
+                item.SubItems[(int)Kolumny.data_wystawienia].Text = dokument.Data_wystawienia.ToString("yyyy-MM-dd");
+                item.SubItems[(int)Kolumny.nazwisko].Text = dokument.TaxFreeKontrahent.Nazwisko;
+                item.SubItems[(int)Kolumny.imie].Text = dokument.TaxFreeKontrahent.Imie;
+                item.SubItems[(int)Kolumny.kod].Text = dokument.TaxFreeKontrahent.Kod;
+                item.SubItems[(int)Kolumny.miasto].Text = dokument.TaxFreeKontrahent.Miasto;
+                item.SubItems[(int)Kolumny.ulica].Text = dokument.TaxFreeKontrahent.Ulica;
                 // Rows that have never been printed show an empty date.
-                item.SubItems[8].Text = dokument.Data_wydruku.HasValue ? dokument.Data_wydruku.Value.Date.ToString("yyyy-MM-dd") : "";
+                item.SubItems[(int)Kolumny.data_wydruku].Text = dokument.Data_wydruku.HasValue ? dokument.Data_wydruku.Value.Date.ToString("yyyy-MM-dd") : "";
                 // The CLTaxFree object is kept in Tag. The print, edit, delete and settle handlers
                 // cast it back, so every row must carry one.
                 item.Tag = dokument;
@@ -135,14 +135,14 @@ namespace SelroTro.TaxFree
             {
                 CLTaxFree dokument = new CLTaxFree(tf_id, filia_id);
                 ContainerListViewItem item = clvNierozliczone.Items.Add(dokument.Numer);
-                item.SubItems[1].Text = dokument.Numer_Paragonu;
-                item.SubItems[2].Text = dokument.Data_wystawienia.ToString("yyyy-MM-dd");
-                item.SubItems[3].Text = dokument.TaxFreeKontrahent.Nazwisko;
-                item.SubItems[4].Text = dokument.TaxFreeKontrahent.Imie;
-                item.SubItems[5].Text = dokument.TaxFreeKontrahent.Kod;
-                item.SubItems[6].Text = dokument.TaxFreeKontrahent.Miasto;
-                item.SubItems[7].Text = dokument.TaxFreeKontrahent.Ulica;
-                item.SubItems[8].Text = dokument.Data_wydruku.HasValue ? dokument.Data_wydruku.Value.Date.ToString("yyyy-MM-dd") : "";
+                item.SubItems[(int)Kolumny.numer_paragonu].Text = dokument.Numer_Paragonu;
+                item.SubItems[(int)Kolumny.data_wystawienia].Text = dokument.Data_wystawienia.ToString("yyyy-MM-dd");
+                item.SubItems[(int)Kolumny.nazwisko].Text = dokument.TaxFreeKontrahent.Nazwisko;
+                item.SubItems[(int)Kolumny.imie].Text = dokument.TaxFreeKontrahent.Imie;
+                item.SubItems[(int)Kolumny.kod].Text = dokument.TaxFreeKontrahent.Kod;
+                item.SubItems[(int)Kolumny.miasto].Text = dokument.TaxFreeKontrahent.Miasto;
+                item.SubItems[(int)Kolumny.ulica].Text = dokument.TaxFreeKontrahent.Ulica;
+                item.SubItems[(int)Kolumny.data_wydruku].Text = dokument.Data_wydruku.HasValue ? dokument.Data_wydruku.Value.Date.ToString("yyyy-MM-dd") : "";
                 item.Tag = dokument;
             }
         }
@@ -270,8 +270,8 @@ namespace SelroTro.TaxFree
             {
                 // The row is updated in place instead of reloading, so the selection stays and the
                 // button states below see the new date.
-                dokument.Data_wydruku = new DateTime?(DateTime.Now);
-                this.clvNierozliczone.SelectedItems[0].SubItems[8].Text = dokument.Data_wydruku.Value.Date.ToString("yyyy-MM-dd");
+                dokument.Data_wydruku = DateTime.Now;
+                this.clvNierozliczone.SelectedItems[0].SubItems[(int)Kolumny.data_wydruku].Text = dokument.Data_wydruku.Value.Date.ToString("yyyy-MM-dd");
             }
 
             this.UstawDostepnoscKlawiszy();
@@ -368,7 +368,6 @@ namespace SelroTro.TaxFree
         {
             if (this.clvNierozliczone.SelectedItems == null || this.clvNierozliczone.SelectedItems.Count == 0) return;
             CLTaxFree dokument = (CLTaxFree) this.clvNierozliczone.SelectedItems[0].Tag;
-            ZWDokument zwrotnica = new ZWDokument();
             // Marks the document as settled. Both lists are then reloaded, because the row moves
             // from one to the other.
             zwrotnica.ZmienStatusRozliczeniaTaxFree(dokument.Tf_id, true);
@@ -380,7 +379,6 @@ namespace SelroTro.TaxFree
         {
             if (this.clvRozliczone.SelectedItems == null || this.clvRozliczone.SelectedItems.Count == 0) return;
             CLTaxFree dokument = (CLTaxFree)this.clvRozliczone.SelectedItems[0].Tag;
-            ZWDokument zwrotnica = new ZWDokument();
             // Returns the document to the unsettled list; both lists are reloaded for the same
             // reason.
             zwrotnica.ZmienStatusRozliczeniaTaxFree(dokument.Tf_id, false);

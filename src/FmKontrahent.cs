@@ -37,7 +37,7 @@ namespace SelroTro.TaxFree
             this.InicjalizujListe();
             // int.MinValue means "select nothing". The columns must exist before loading, because
             // rows fill SubItems by column index.
-            this.ZaladujKontrahentow(-2147483648);
+            this.ZaladujKontrahentow(int.MinValue);
             this.Inicjalizacja_Kontrolek();
         }
 
@@ -50,15 +50,15 @@ namespace SelroTro.TaxFree
 
         private void btDodaj_Click(object sender, EventArgs e)
         {
-            FmKontrahentSzczegoly item = new FmKontrahentSzczegoly(-2147483648) {
+            FmKontrahentSzczegoly item = new FmKontrahentSzczegoly(int.MinValue) {
                 StartPosition = FormStartPosition.CenterParent
             };
             item.ShowDialog();
-            int num = item.Tf_kontr_id;
+            int tf_kontr_id = item.Tf_kontr_id;
             item.Dispose();
             // The list is reloaded whatever the dialog returned. Selection follows the id the
             // details form reports, so a newly added customer is highlighted.
-            this.ZaladujKontrahentow(num);
+            this.ZaladujKontrahentow(tf_kontr_id);
         }
 
         private void btEdytuj_Click(object sender, EventArgs e)
@@ -70,8 +70,8 @@ namespace SelroTro.TaxFree
         {
             if (this.clvKlienciTaxFree.SelectedItems.Count != 0)
             {
-                CLTaxFreeKontrahent tag = (CLTaxFreeKontrahent)this.clvKlienciTaxFree.SelectedItems[0].Tag;
-                int result = this.zwrotnica.UsunKontrahent(tag.Tf_kontr_id, CLOgolne.UzytkownikSprzedazyId);
+                CLTaxFreeKontrahent kontrahent = (CLTaxFreeKontrahent)this.clvKlienciTaxFree.SelectedItems[0].Tag;
+                int result = this.zwrotnica.UsunKontrahent(kontrahent.Tf_kontr_id, CLOgolne.UzytkownikSprzedazyId);
                 // -1 and -2 are refusals from the delete call and leave the list unchanged. Any
                 // other result counts as success, and the list is reloaded with no selection.
                 if (result == -1)
@@ -79,7 +79,7 @@ namespace SelroTro.TaxFree
                 else if (result == -2)
                     this.teksty.Blad(0x65);
                 else
-                    this.ZaladujKontrahentow(-2147483648);
+                    this.ZaladujKontrahentow(int.MinValue);
             }
         }
 
@@ -190,24 +190,24 @@ namespace SelroTro.TaxFree
 
         private void ZaladujKontrahentow(int wybrany_kontr_id)
         {
-            string[] strArray = this.zwrotnica.DajKontrahentowTaxFree();
+            string[] rekordy = this.zwrotnica.DajKontrahentowTaxFree();
             // The whole list is rebuilt on every call, so a reload drops any earlier selection.
             this.clvKlienciTaxFree.Items.Clear();
             ContainerListViewItem pozycjaWybrana = null;
-            foreach (string str in strArray)
+            foreach (string rekord in rekordy)
             {
-                string[] strArray2 = str.Split(new char[] { '|' });
+                string[] pola = rekord.Split(new char[] { '|' });
                 // Each record is '|'-separated with the id first and at least 8 fields. Fewer
                 // fields throw IndexOutOfRangeException, and a non-numeric id throws
                 // FormatException, leaving the list half filled after the Clear above.
-                int tf_kontr_id = Convert.ToInt32(strArray2[0]);
-                string nazwisko = strArray2[1];
-                string imie = strArray2[2];
-                string panstwo = strArray2[3];
-                string kod = strArray2[4];
-                string miasto = strArray2[5];
-                string ulica = strArray2[6];
-                string nrPaszportu = strArray2[7];
+                int tf_kontr_id = Convert.ToInt32(pola[0]);
+                string nazwisko = pola[1];
+                string imie = pola[2];
+                string panstwo = pola[3];
+                string kod = pola[4];
+                string miasto = pola[5];
+                string ulica = pola[6];
+                string nrPaszportu = pola[7];
                 CLTaxFreeKontrahent clTaxFreeKontrahent = new CLTaxFreeKontrahent(tf_kontr_id, nazwisko, imie, panstwo, kod, miasto, ulica, nrPaszportu);
                 ContainerListViewItem item = this.clvKlienciTaxFree.Items.Add(nazwisko);
                 item.SubItems[(int)Kolumny.imie].Text = imie;
@@ -220,7 +220,7 @@ namespace SelroTro.TaxFree
                 // int.MinValue is the "no selection" marker, so it never matches a real id. If the
                 // id is not in the list, nothing is selected. If it appears more than once, the
                 // last row wins.
-                if (wybrany_kontr_id != -2147483648 && wybrany_kontr_id == tf_kontr_id)
+                if (wybrany_kontr_id != int.MinValue && wybrany_kontr_id == tf_kontr_id)
                 {
                     pozycjaWybrana = item;
                 }

@@ -163,10 +163,10 @@ namespace SelroTro.TaxFree
             string miasto = this.edMiasto.Text;
             string ulica = this.edUlica.Text;
             string panstwo = this.edPanstwo.Text;
-            string paszport2 = this.edNrPaszportu.Text;
+            string paszport = this.edNrPaszportu.Text;
 
             CLTaxFreeKontrahent kontrahent = new CLTaxFreeKontrahent(tf_kontr_id, nazwisko, imie, panstwo, kod,
-                miasto, ulica, paszport2);
+                miasto, ulica, paszport);
 
             bool czyOK = kontrahent.ZapiszKontrahenta();
 
